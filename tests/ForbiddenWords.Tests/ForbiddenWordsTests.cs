@@ -26,5 +26,21 @@ namespace Forbidden_words.Tests
                 "Read more news from ********* at their web site: http://www.*********.com." + Environment.NewLine,
                 output.ToString());
         }
+
+        [Theory]
+        [InlineData("php", "***")]
+        [InlineData("phpx php, PHP!", "phpx ***, ***!")]
+        [InlineData("PHP4NET is new", "PHP4NET is new")]
+        [InlineData("uses 5php", "uses 5php")]
+        public void CensorsOnlyWholeWordsInAnyCase(string text, string expected)
+        {
+            Assert.Equal(expected, new Censorship(text, new[] { "PHP" }).CensorshipText());
+        }
+
+        [Fact]
+        public void WordLongerThanTextThrows()
+        {
+            Assert.Throws<ArgumentException>(() => new Censorship("ab", new[] { "PHP" }).CensorshipText());
+        }
     }
 }

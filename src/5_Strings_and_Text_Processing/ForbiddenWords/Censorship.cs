@@ -28,7 +28,7 @@ namespace Forbidden_words
                 throw new ArgumentException();
             }
 
-            if (startIndex == 0 && text.CompareTo(word) == 0)
+            if (startIndex == 0 && String.Equals(text, word, StringComparison.OrdinalIgnoreCase))
             {
                 return 0;
             }
@@ -41,9 +41,9 @@ namespace Forbidden_words
             }
             if (index == 0)
             {
-                if (Char.IsLetter(text[index + word.Length]))
+                if (Char.IsLetterOrDigit(text[index + word.Length]))
                 {
-                    actualIndex = -1;
+                    actualIndex = IndexOfWord(text, word, index + 1);
                 }
                 else
                 {
@@ -52,9 +52,9 @@ namespace Forbidden_words
             }
             else if (index == text.Length - word.Length)
             {
-                if (Char.IsLetter(text[index - 1]))
+                if (Char.IsLetterOrDigit(text[index - 1]))
                 {
-                    actualIndex = -1;
+                    actualIndex = IndexOfWord(text, word, index + 1);
                 }
                 else
                 {
@@ -65,7 +65,7 @@ namespace Forbidden_words
             {
                 if (Char.IsLetterOrDigit(text[index + word.Length]) || Char.IsLetterOrDigit(text[index - 1]))
                 {
-                    actualIndex = -1;
+                    actualIndex = IndexOfWord(text, word, index + 1);
                 }
                 else
                 {
