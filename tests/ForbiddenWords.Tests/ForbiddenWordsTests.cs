@@ -38,9 +38,9 @@ namespace Forbidden_words.Tests
         }
 
         [Fact]
-        public void WordLongerThanTextThrows()
+        public void WordLongerThanTextLeavesTheTextToTheOtherWords()
         {
-            Assert.Throws<ArgumentException>(() => new Censorship("ab", new[] { "PHP" }).CensorshipText());
+            Assert.Equal("Hi ***", new Censorship("Hi CLR", new[] { "CLR", "Microsoft" }).CensorshipText());
         }
     }
 }

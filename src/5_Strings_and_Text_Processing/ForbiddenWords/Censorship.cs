@@ -25,7 +25,7 @@ namespace Forbidden_words
             int actualIndex = -1;
             if (text.Length < word.Length)
             {
-                throw new ArgumentException();
+                return -1;
             }
 
             if (startIndex == 0 && String.Equals(text, word, StringComparison.OrdinalIgnoreCase))
