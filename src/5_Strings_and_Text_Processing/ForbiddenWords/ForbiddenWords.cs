@@ -10,8 +10,8 @@ namespace Forbidden_words
             "It is based on .NET Framework 4.0 and is implemented as a dynamic language in CLR. " +
             "Read more news from MICROSOFT at their web site: http://www.microsoft.com.";
             var forbiddenWords = new string[] { "PHP", "CLR", "Microsoft" };
-            var obj = new Censorship(someText, forbiddenWords);
-            Console.WriteLine(obj.CensorshipText());
+            var censorship = new Censorship(someText, forbiddenWords);
+            Console.WriteLine(censorship.CensorshipText());
         }
     }
 }
